@@ -265,7 +265,7 @@ public class ConnectionTest : SceneBase
     /// </summary>
     public void CallbackFinishStage(FinishStageAPIData.Response res)
     {
-        Debug.Log("ステージスタート成功!");
+        Debug.Log("ステージ終了成功!");
         //結果をCommonObjectに登録する
         commonObjectFind.commonParameters.userData = res.userData;
     }

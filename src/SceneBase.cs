@@ -23,6 +23,7 @@ public abstract class SceneBase : MonoBehaviour
     public void Start()
     {
         GetCommonObjectFind();
+        StartScene();
     }
 
     private void GetCommonObjectFind()
@@ -40,7 +41,7 @@ public abstract class SceneBase : MonoBehaviour
     /// <summary>
     /// サーバーAPIへのリクエスト
     /// </summary>
-    public void PostWebRequest<Responce>(APIData apiData, UnityAction<Responce> callback)
+    public void PostWebRequest<Responce>(APIData<Responce> apiData, UnityAction<Responce> callback)
     {
         System.Func<APIData.BaseResponse, bool> IsMenteCheck = res => {
             try
@@ -67,7 +68,7 @@ public abstract class SceneBase : MonoBehaviour
         System.Func<APIData.BaseResponse, bool> IsVerDiffCheck = res => {
             try
             {
-                if (!res.result && res.errCode == "EC0201")
+                if (!res.result && res.errCode == "EC0202")
                 {
                     PopupArgs popupArgs = new PopupArgs();
                     popupArgs.resourcePath = "Popup/Common/Small";

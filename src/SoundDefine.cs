@@ -1,0 +1,11 @@
+/// <summary>
+/// サウンド定義
+/// </summary>
+public class SoundDefine
+{
+    //SeManagerのクリップ番号
+    public enum SE_KIND
+    {
+        Button
+    }
+}

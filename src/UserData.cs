@@ -1,0 +1,12 @@
+using System;
+
+/// <summary>
+/// ユーザー情報
+/// </summary>
+[Serializable]
+public class UserData
+{
+    public int stamina;
+    public int coin;
+    public int dia;
+}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// 所持武器
+/// </summary>
+[Serializable]
+public class UserWeapon
+{
+    public string weaponId;
+    public int level;
+}

@@ -1,0 +1,7 @@
+// Unity エンジンのスタンドイン: UnityEngine.AudioClip (名前のみ)
+namespace UnityEngine
+{
+    public class AudioClip : Object
+    {
+    }
+}

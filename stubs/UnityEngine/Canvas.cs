@@ -1,0 +1,8 @@
+// Unity エンジンのスタンドイン: UnityEngine.Canvas
+namespace UnityEngine
+{
+    public class Canvas : Behaviour
+    {
+        public int sortingOrder;
+    }
+}

@@ -1,0 +1,10 @@
+// Unity エンジンのスタンドイン: UnityEngine.LogType
+namespace UnityEngine
+{
+    public enum LogType
+    {
+        Error,
+        Warning,
+        Log
+    }
+}

@@ -1,0 +1,7 @@
+// Unity エンジンのスタンドイン: UnityEngine.Sprite (名前のみ)
+namespace UnityEngine
+{
+    public class Sprite : Object
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Unity エンジンのスタンドイン: UnityEngine.TextAsset
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
+
+        public string text { get; private set; }
+    }
+}

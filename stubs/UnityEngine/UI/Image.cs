@@ -1,0 +1,8 @@
+// Unity エンジンのスタンドイン: UnityEngine.UI.Image
+namespace UnityEngine.UI
+{
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+    }
+}

@@ -1,0 +1,8 @@
+// Unity エンジンのスタンドイン: UnityEngine.UI.Text
+namespace UnityEngine.UI
+{
+    public class Text : Graphic
+    {
+        public string text = string.Empty;
+    }
+}
