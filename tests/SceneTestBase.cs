@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,7 +24,7 @@ public abstract class SceneTestBase : IDisposable
         common = CommonObjectFind.GetCommonObjectFind();
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         Application.logMessageReceived -= OnLog;
     }
@@ -52,6 +53,12 @@ public abstract class SceneTestBase : IDisposable
             Thread.Sleep(5);
         }
         Assert.True(done());
+    }
+
+    protected static string PopupText(string popupName)
+    {
+        GameObject popup = GameObject.Find(popupName);
+        return popup == null ? null : popup.transform.Find("BaseBoard/Text").GetComponent<Text>().text;
     }
 
     protected static void Tap(string name)
