@@ -49,6 +49,11 @@ public class WaitAction : MonoBehaviour
 
     public void DisplayConnectingAPI()
     {
+        // フェードアウト中なら止める(新しい通信中に隠さないように)
+        if (coroutine != null)
+        {
+            StopCoroutine(coroutine);
+        }
         coroutine = DisplayConnecting();
         StartCoroutine(coroutine);
     }
@@ -84,10 +89,10 @@ public class WaitAction : MonoBehaviour
         if (coroutine != null)
         {
             StopCoroutine(coroutine);
-            coroutine = null;
         }
 
-        StartCoroutine(DeleteConnecting());
+        coroutine = DeleteConnecting();
+        StartCoroutine(coroutine);
     }
 
     private IEnumerator DeleteConnecting()

@@ -21,4 +21,17 @@ public class RequestTest : SceneTestBase
         Assert.Contains("LoadScene: Title", logs);
         Assert.DoesNotContain("スタミナ回復成功!", logs);
     }
+
+    [Fact]
+    public void IndicatorShownAgainDuringFadeOutStaysShown()
+    {
+        Transform backBar = common.waitAction.backBar.transform;
+        common.waitAction.DisplayConnectingAPI();
+        Frames(0.5f);
+        common.waitAction.DeleteConnectingAPI();
+        Frames(0.1f);
+        common.waitAction.DisplayConnectingAPI();
+        Frames(0.5f);
+        Assert.Equal(1f, backBar.localScale.y);
+    }
 }
