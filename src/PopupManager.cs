@@ -39,6 +39,7 @@ public class PopupManager : MonoBehaviour
         if (newPopup == null)
         {
             Debug.LogError("ポップアップが下記のパスにありません! : " + popupArgs.resourcePath);
+            commonObjectFind.commonParameters.isDispPopup--;
             yield break;
         }
 
@@ -47,6 +48,8 @@ public class PopupManager : MonoBehaviour
         if (popupBase == null)
         {
             Debug.LogError("ポップアップにPopupBaseがアタッチされていません! : " + popupArgs.resourcePath);
+            Destroy(newPopup);
+            commonObjectFind.commonParameters.isDispPopup--;
             yield break;
         }
 
