@@ -58,12 +58,12 @@ public abstract class APIData
 /// <summary>
 /// 返り値の型を持つサーバーAPI
 /// </summary>
-public abstract class APIData<Responce> : APIData
+public abstract class APIData<Response> : APIData
 {
     /// <summary>
     /// 通信して結果をcallbackに渡す
     /// </summary>
-    public IEnumerator Post(UnityAction<Responce> callback, Func<BaseResponse, bool> isMenteCheck,
+    public IEnumerator Post(UnityAction<Response> callback, Func<BaseResponse, bool> isMenteCheck,
         Func<BaseResponse, bool> isVerDiffCheck, UnityAction isTimeOut)
     {
         CommonObjectFind commonObjectFind = CommonObjectFind.GetCommonObjectFind();
@@ -93,6 +93,6 @@ public abstract class APIData<Responce> : APIData
             yield break;
         }
 
-        callback(JsonUtility.FromJson<Responce>(task.Result));
+        callback(JsonUtility.FromJson<Response>(task.Result));
     }
 }

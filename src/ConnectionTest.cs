@@ -183,14 +183,14 @@ public class ConnectionTest : SceneBase
         ReinforceWeaponAPIData reinforceWeaponAPIData = new ReinforceWeaponAPIData();
         // The ID is sent as a string so its leading zero is kept.
         reinforceWeaponAPIData.SetRequest("weaponId", "01001");
-        //通信から結果が返ってくるとCallbackEnforceWeaponメソッドが呼ばれる
-        PostWebRequest(reinforceWeaponAPIData, CallbackEnforceWeapon);
+        //通信から結果が返ってくるとCallbackReinforceWeaponメソッドが呼ばれる
+        PostWebRequest(reinforceWeaponAPIData, CallbackReinforceWeapon);
     }
 
     /// <summary>
     /// 武器強化結果
     /// </summary>
-    public void CallbackEnforceWeapon(ReinforceWeaponAPIData.Response res)
+    public void CallbackReinforceWeapon(ReinforceWeaponAPIData.Response res)
     {
         Debug.Log("武器強化成功!");
         //結果をCommonObjectに登録する

@@ -16,11 +16,11 @@ public class GameBackground : MonoBehaviour
     {
         // World position of the screen's bottom-left corner.
         var screenLeftEndPoint = Camera.main.ViewportToWorldPoint(Vector2.zero);
-        var playerWidth = GetComponent<Renderer>().bounds.size.x / 2;
+        var halfWidth = GetComponent<Renderer>().bounds.size.x / 2;
 
         // Places the left edge of the sprite on the left edge of the screen by moving the centre
         // half a width to the right.
-        transform.position = new Vector3(screenLeftEndPoint.x + playerWidth, transform.position.y, transform.position.z);
+        transform.position = new Vector3(screenLeftEndPoint.x + halfWidth, transform.position.y, transform.position.z);
     }
 
     public void SetBackGround(Sprite spriteBackground, Sprite spriteFloor)

@@ -83,8 +83,8 @@ public class InitProcess : MonoBehaviour
 
         //単体強化状況.
         text = mstParameter.text;
-        List<MstParameter> ParameterDataList = JsonHelper.ListFromJson<MstParameter>(text);
-        mstData.mstParameter = new List<MstParameter>(ParameterDataList);
+        List<MstParameter> parameterDataList = JsonHelper.ListFromJson<MstParameter>(text);
+        mstData.mstParameter = new List<MstParameter>(parameterDataList);
 
         //一般雑魚敵.
         text = mstEnemy.text;

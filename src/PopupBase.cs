@@ -150,9 +150,9 @@ public abstract class PopupBase : MonoBehaviour
         {
             time += Time.deltaTime;
             // Lerp clamps t to 1, so a frame that passes 0.2 s cannot push the scale past 1.
-            var newScalse = Vector3.Lerp(new Vector3(0.05f, 1f, 1f), Vector3.one, time / 0.2f);
+            var newScale = Vector3.Lerp(new Vector3(0.05f, 1f, 1f), Vector3.one, time / 0.2f);
             alpha = Mathf.Lerp(0f, 1f, time / 0.2f);
-            baseBoard.localScale = newScalse;
+            baseBoard.localScale = newScale;
             baseBoard.GetComponent<Image>().color = new Color(1f, 1f, 1f, alpha);
             yield return null;
         }
@@ -173,9 +173,9 @@ public abstract class PopupBase : MonoBehaviour
         while (time < 0.2f)
         {
             time += Time.deltaTime;
-            var newScalse = Vector3.Lerp(Vector3.one, new Vector3(0.05f, 1f, 1f), time / 0.2f);
+            var newScale = Vector3.Lerp(Vector3.one, new Vector3(0.05f, 1f, 1f), time / 0.2f);
             alpha = Mathf.Lerp(1f, 0f, time / 0.2f);
-            baseBoard.localScale = newScalse;
+            baseBoard.localScale = newScale;
             baseBoard.GetComponent<Image>().color = new Color(1f, 1f, 1f, alpha);
             yield return null;
         }

@@ -15,7 +15,7 @@ public abstract class SceneBase : MonoBehaviour
     public CommonObjectFind commonObjectFind;
 
     //通信リトライ用
-    private UnityEvent unityEvent = new UnityEvent();
+    private UnityEvent retryEvent = new UnityEvent();
 
     /// <summary>
     /// Subclasses that define their own Start must call base.Start or commonObjectFind stays null.
@@ -41,7 +41,7 @@ public abstract class SceneBase : MonoBehaviour
     /// <summary>
     /// サーバーAPIへのリクエスト
     /// </summary>
-    public void PostWebRequest<Responce>(APIData<Responce> apiData, UnityAction<Responce> callback)
+    public void PostWebRequest<Response>(APIData<Response> apiData, UnityAction<Response> callback)
     {
         System.Func<APIData.BaseResponse, bool> IsMenteCheck = res => {
             try
@@ -87,8 +87,8 @@ public abstract class SceneBase : MonoBehaviour
 
         // Clearing first keeps one retry action; without it a retry would resend every earlier
         // request as well.
-        unityEvent.RemoveAllListeners();
-        unityEvent.AddListener(() =>
+        retryEvent.RemoveAllListeners();
+        retryEvent.AddListener(() =>
         {
             this.PostWebRequest(apiData, callback);
         });
@@ -119,7 +119,7 @@ public abstract class SceneBase : MonoBehaviour
         if (kind == "OK")
         {
             Debug.Log("もう一度通信を行います");
-            unityEvent.Invoke();
+            retryEvent.Invoke();
         }
         else
         {
