@@ -13,7 +13,7 @@ public class BgmManager : MonoBehaviour
         // Plays only when the setting is 1; an unset key reads as 0, so nothing plays until the
         // setting is saved.
         int result = PlayerPrefs.GetInt("SettingBGM");
-        if ((result == 1))
+        if (result == 1)
         {
             audioSource.clip = bgmClip;
             audioSource.Play();

@@ -45,8 +45,7 @@ public class InitProcess : MonoBehaviour
     {
         // The store is the mstData of the common object, so every reader of that object sees the
         // lists loaded here.
-        var commonObjects = CommonObjectFind.GetCommonObjectFind();
-        mstData = commonObjects.mstData;
+        mstData = CommonObjectFind.GetCommonObjectFind().mstData;
     }
 
     /// <summary>

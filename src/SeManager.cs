@@ -20,13 +20,13 @@ public class SeManager : MonoBehaviour
     {
         // A missing setting reads as 0 and mutes sound effects.
         int result = PlayerPrefs.GetInt("SettingSE");
-        if ((result == 1))
+        if (result == 1)
             audioSource.PlayOneShot(SeClip[(int)seKind]);
     }
     public void PlaySe(AudioClip audioClip)
     {
         int result = PlayerPrefs.GetInt("SettingSE");
-        if ((result == 1))
+        if (result == 1)
             GetComponent<AudioSource>().PlayOneShot(audioClip);
     }
 }
